@@ -123,7 +123,7 @@ namespace TimesheetSidekick
         /// <summary>
         /// A null backColorEdit keeps the previous edit colour.
         /// </summary>
-        public void SetCellColors(Color backColor, Color? backColorEdit)
+        public void SetCellColors(Color backColor, Color? backColorEdit = null)
         {
             txt.BackColor = backColor;
             _backColor = backColor;

@@ -10,7 +10,7 @@ namespace TimesheetSidekick
 
     public enum RowType
     {
-        Break,
+        Radio,
         TopTotalsWithToday,
         TopTotalsHistorical,
         TaskWithToday,
@@ -20,7 +20,7 @@ namespace TimesheetSidekick
 
     public enum PanelType
     {
-        ActiveWeek,
+        TodaysTask,
         CompletedWeek,
         TaskTemplate
     }

@@ -1010,7 +1010,7 @@ namespace TimesheetSidekick
 
 
                 // Start-time rounding: with Round, 12:00:29 becomes 12:00:00 and 12:00:30 becomes
-                // 12:01:00. With Truncate the seconds are simply dropped. With Exact, adjust stays
+                // 12:01:00. With Truncate the seconds are simply dropped. With Include, adjust stays
                 // 0.
                 int adjust = 0;
                 if (_app.StartTimeSeconds == StartTimeSeconds.Round)
@@ -1038,8 +1038,8 @@ namespace TimesheetSidekick
 
                 txtStartTime.Text = _startTime.ToLongTimeString();
                 // Once seconds are rounded or truncated they are always zero, so the short format
-                // hides them. Exact keeps the long format.
-                if (_app.StartTimeSeconds != StartTimeSeconds.Exact)
+                // hides them. Include keeps the long format.
+                if (_app.StartTimeSeconds != StartTimeSeconds.Include)
                 {
                     txtStartTime.Text = _startTime.ToShortTimeString();
                 }
@@ -1053,7 +1053,7 @@ namespace TimesheetSidekick
                 // The DayOfWeek value is used directly as the column index, so Sunday is 0 and
                 // Saturday is 6. The panel's columns must follow that order.
                 int todayIndex = (int)_todayDayOfWeek;
-                _pan.Init(_app, this, this, _activeTaskWeek, PanelType.ActiveWeek, todayIndex);
+                _pan.Init(_app, this, this, _activeTaskWeek, PanelType.TodaysTask, todayIndex);
 
                 _pan.SelectRadio(Settings.Default._SelectedRadio);
 

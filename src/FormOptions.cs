@@ -25,9 +25,9 @@ namespace TimesheetSidekick
             }
             txtFolder.Text = _app.CustomDataFolder;
 
-            // Minimal mode locks the folder choice; the red link draws the eye to the note
+            // Recording mode locks the folder choice; the red link draws the eye to the note
             // explaining how to unlock it.
-            if (_app.TheAppMode == TimesheetSidekickApp.AppMode.Minimal)
+            if (_app.TheAppMode == TimesheetSidekickApp.AppMode.Recording)
             {
                 radioDataCustom.Enabled = false;
                 radioDataDefault.Enabled = false;
@@ -170,7 +170,7 @@ namespace TimesheetSidekick
         private void cmdDashboardOnly_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string s = "The 'Timesheet Folder' setting can only be changed when the application is running in 'Dashboard' mode." + nl + nl;
-            if (_app.TheAppMode == TimesheetSidekickApp.AppMode.Minimal)
+            if (_app.TheAppMode == TimesheetSidekickApp.AppMode.Recording)
             {
                 s += "To run the application in 'Dashbaord' mode, exit, and then re-launch using the 'Timesheet Sidekick Dashboard' shortcut.  If you do not have such a shortcut, create a shortcut with the following command-line argument:"
                 + nl + nl + "/dashboard";

@@ -201,7 +201,7 @@ namespace TimesheetSidekick
                 y = YBreakWeekday;
                 // Only today's-task view has a break row, one row above the totals, with row
                 // number -1.
-                _breakControls = new TaskRowControls(this,null,-1,-1, RowType.Break );
+                _breakControls = new TaskRowControls(this,null,-1,-1, RowType.Radio );
                 MakeLabel(x, y + 4, "Break");
                 y += (TextBoxHeight - 1);
             }
@@ -1545,7 +1545,7 @@ namespace TimesheetSidekick
                             {
                                 _currentCell.TakeEditFocusEnter();
                             }
-                            if (cs == CellState.NoFocus)
+                            if (cs == CellState.Inactive)
                             {
                                 spit("ERROR?");
                             }

@@ -151,12 +151,13 @@ namespace TimesheetSidekick
         }
 
         /// <summary>
-        /// If the text does not parse, TryParse sets result to 0, so theDefault is not kept.
+        /// If the text does not parse, theDefault is returned.
         /// </summary>
         public int NumberOfWeeks(int theDefault)
         {
-            int result = theDefault;
-            int.TryParse(txtTimeMostRecentWeeks.Text, out result);
+            int result;
+            if (!int.TryParse(txtTimeMostRecentWeeks.Text, out result))
+                result = theDefault;
             return result;
         }
 
@@ -316,14 +317,14 @@ namespace TimesheetSidekick
                     if (!success)
                         return null; // displayed a suitable message
 
-                    // End dates depend on the period. For 2018-Q3, begin is 2018-07-01 and end is
-                    // 2018-09-30. A month ends on the 1st of the next month (2018-08-01 for
-                    // August), and a year ends on the 1st of the next year.
-                    end = begin.AddMonths(1);
+                    // End dates depend on the period and are its last day. For 2018-Q3, begin is
+                    // 2018-07-01 and end is 2018-09-30; August ends on 2018-08-31, and a year on
+                    // December 31st.
+                    end = begin.AddMonths(1).AddDays(-1);
                     if (forQuarterCheck)
                         end = begin.AddMonths(3).AddDays(-1);
                     if (forYearCheck)
-                        end = begin.AddYears(1);
+                        end = begin.AddYears(1).AddDays(-1);
 
                     stamp = mqy;
                 }

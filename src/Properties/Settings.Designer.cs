@@ -346,5 +346,77 @@ namespace TimesheetSidekick.Properties {
                 this["_SearchCheckCase"] = value;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("all")]
+        public string _DashTimeRadio {
+            get {
+                return ((string)(this["_DashTimeRadio"]));
+            }
+            set {
+                this["_DashTimeRadio"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("4")]
+        public int _DashTimeWeeks {
+            get {
+                return ((int)(this["_DashTimeWeeks"]));
+            }
+            set {
+                this["_DashTimeWeeks"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool _DashTimeIncludeThisWeek {
+            get {
+                return ((bool)(this["_DashTimeIncludeThisWeek"]));
+            }
+            set {
+                this["_DashTimeIncludeThisWeek"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string _DashTimeMQY {
+            get {
+                return ((string)(this["_DashTimeMQY"]));
+            }
+            set {
+                this["_DashTimeMQY"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string _DashTimeStart {
+            get {
+                return ((string)(this["_DashTimeStart"]));
+            }
+            set {
+                this["_DashTimeStart"] = value;
+            }
+        }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string _DashTimeEnd {
+            get {
+                return ((string)(this["_DashTimeEnd"]));
+            }
+            set {
+                this["_DashTimeEnd"] = value;
+            }
+        }
     }
 }

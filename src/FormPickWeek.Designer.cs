@@ -35,6 +35,7 @@ namespace TimesheetSidekick
             // 
             // calendar
             // 
+            this.calendar.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.calendar.Location = new System.Drawing.Point(12, 12);
             this.calendar.MaxSelectionCount = 1;
             this.calendar.Name = "calendar";

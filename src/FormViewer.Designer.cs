@@ -33,12 +33,10 @@ namespace TimesheetSidekick
             // 
             // _pan
             // 
-            this._pan.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
-            this._pan.Location = new System.Drawing.Point(10, 12);
+            this._pan.Dock = System.Windows.Forms.DockStyle.Fill;
+            this._pan.Location = new System.Drawing.Point(0, 0);
             this._pan.Name = "_pan";
-            this._pan.Size = new System.Drawing.Size(783, 494);
+            this._pan.Size = new System.Drawing.Size(807, 518);
             this._pan.TabIndex = 0;
             // 
             // FormViewer

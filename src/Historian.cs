@@ -65,6 +65,8 @@ namespace TimesheetSidekick
                 // still rejects names that don't parse or aren't Sundays.
                 string filePathFilter = "????-??-??";
                 string[] fileArray = Directory.GetFiles(folder, filePathFilter + ".txt");
+                // Sorted by name, so by date: not every file system lists them in that order.
+                Array.Sort(fileArray);
                 List<string> retFileArray = new List<string>();
                 foreach (string file in fileArray)
                 {
@@ -100,7 +102,7 @@ namespace TimesheetSidekick
 
         /// <summary>
         /// Lists one path per week whether or not the file exists. A MinValue start takes the first
-        /// Sunday-named file in the order GetFiles returns, or else the current week's Sunday. A
+        /// Sunday-named file by name, or else the current week's Sunday. A
         /// MaxValue end means now.
         /// </summary>
         public static List<string> GetPotentialFilePaths(string folder, DateTime dtStart, DateTime dtEnd)
@@ -111,6 +113,7 @@ namespace TimesheetSidekick
                 {
                     string filePathFilter = "????-??-??";
                     string[] fileArray = Directory.GetFiles(folder, filePathFilter + ".txt");
+                    Array.Sort(fileArray);
                     foreach (string file in fileArray)
                     {
                         DateTime? dt = GetFirstDayOfTimesheet(file);

@@ -143,7 +143,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         Rectangle pieBounds()
         {
-            int size = Math.Min(Width, Height) * 2 / 3;
+            // half the control, leaving room around it for the labels
+            int size = Math.Min(Width, Height) / 2;
             return new Rectangle((Width - size) / 2, (Height - size) / 2, size, size);
         }
 

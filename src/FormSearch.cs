@@ -182,6 +182,7 @@ namespace TimesheetSidekick
                 if (comp > 0)
                 {
                     MessageBox.Show("Start date must be before end date.");
+                    return null;
                 }
 
                 var paths = Historian.GetFilePaths(_app, start, end);

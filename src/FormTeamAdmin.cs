@@ -1058,7 +1058,8 @@ namespace TimesheetSidekick
                 DataGridView dgv = (DataGridView)sender;
                 if (dgv.Columns[e.ColumnIndex] is DataGridViewLinkColumn && e.RowIndex >= 0)
                 {
-                    DataGridViewCell cell = dgv[e.ColumnIndex, e.RowIndex];
+                    // The link cell holds "edit" or "create"; the week's name is in column 0.
+                    DataGridViewCell cell = dgv[0, e.RowIndex];
 
                     string xm = (string)cell.Value;
  

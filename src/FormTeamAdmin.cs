@@ -1063,7 +1063,8 @@ namespace TimesheetSidekick
 
                     string xm = (string)cell.Value;
  
-                    string fullPath = Path.Combine(_app.TeamFolder, xm) + ".txt";
+                    // The weeks listed are those of the member shown in labCurrentMember.
+                    string fullPath = Path.Combine(_app.TeamFolder, labCurrentMember.Text, xm) + ".txt";
                     _app.ShowViewerWithCategorySelected_fullPath(fullPath, null);
                 }
             }

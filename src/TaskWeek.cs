@@ -6,19 +6,21 @@ using System.IO;
 namespace TimesheetSidekick
 {
     /// <summary>
-    /// The Sunday-to-Saturday week that holds a given day, stored in the app's current data folder
-    /// as yyyy-MM-dd.txt named for its Sunday. The period helpers count from the day the week was
+    /// The Sunday-to-Saturday week that holds a given day, stored as yyyy-MM-dd.txt named for its
+    /// Sunday in the given folder, or in the app's current data folder when none is given. The period helpers count from the day the week was
     /// made from, and return dates at midnight.
     /// </summary>
     public class TaskWeek
     {
         TimesheetSidekickApp _app;
         DateTime _day;
+        string _folder;
 
-        public TaskWeek(DateTime anyDayInTheWeek, TimesheetSidekickApp app)
+        public TaskWeek(DateTime anyDayInTheWeek, TimesheetSidekickApp app, string folder = null)
         {
             _day = anyDayInTheWeek.Date;
             _app = app;
+            _folder = folder;
         }
 
         public DateTime FirstDayOfWeek
@@ -28,7 +30,7 @@ namespace TimesheetSidekick
 
         public string MakeDataFilePath()
         {
-            return Historian.MakeDataFilePath(_app.TheCurrentDataFolder, FirstDayOfWeek);
+            return Historian.MakeDataFilePath(_folder ?? _app.TheCurrentDataFolder, FirstDayOfWeek);
         }
 
         public string MakeHtmlFilePath()
@@ -53,7 +55,7 @@ namespace TimesheetSidekick
 
         public TaskWeek CreateForPreviousWeek()
         {
-            return new TaskWeek(FirstDayOfWeek.AddDays(-7), _app);
+            return new TaskWeek(FirstDayOfWeek.AddDays(-7), _app, _folder);
         }
 
         /// <summary>

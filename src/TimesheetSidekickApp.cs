@@ -503,12 +503,12 @@ namespace TimesheetSidekick
             }
             return false;
         }
-        public bool ShowViewerWithCategorySelected_filename(string filenameNoExtension, string category)
+        public bool ShowViewerWithCategorySelected_filename(string filenameNoExtension, string category, string folder = null)
         {
             try
             {
                 DateTime dt = DateTime.Parse(filenameNoExtension);
-                var tw = new TaskWeek(dt, this);
+                var tw = new TaskWeek(dt, this, folder);
                 if (tw.IsTheCurrentWeek() && _appMode == AppMode.Recording)
                 {
                     MessageBox.Show("You cannot open the current week.", "Cannot Open");
@@ -527,15 +527,15 @@ namespace TimesheetSidekick
         }
 
         /// <summary>
-        /// Only the file name part is used, so the directory in filePath is never consulted; the
-        /// week is rebuilt from the date in the name.
+        /// Opens the week held in filePath: the date comes from the file name and the week is read
+        /// from the file's own folder.
         /// </summary>
         public bool ShowViewerWithCategorySelected_fullPath(string filePath, string category)
         {
             try
             {
                 string filenameNoExtension = Path.GetFileNameWithoutExtension(filePath);
-                return ShowViewerWithCategorySelected_filename(filenameNoExtension, category);
+                return ShowViewerWithCategorySelected_filename(filenameNoExtension, category, Path.GetDirectoryName(filePath));
             }
             catch
             {

@@ -229,9 +229,12 @@ namespace TimesheetSidekick.Tests
             Assert.Equal("2026-11-15|4|edit", string.Join("|", member.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
             Assert.Equal("2026-11-22|0|create", string.Join("|", member.Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
 
-            // the link opens the row's week
-            UI.Call(member, "OnCellContentClick", new DataGridViewCellEventArgs(2, 1));
-            Assert.Contains("Week of 2026-11-22", Application.OpenForms.OfType<FormViewer>().Single().Text);
+            // the link opens the member's own sheet, not the data folder's sheet of that week
+            UI.Call(member, "OnCellContentClick", new DataGridViewCellEventArgs(2, 0));
+            FormViewer viewer = Application.OpenForms.OfType<FormViewer>().Single();
+            Assert.Contains("Week of 2026-11-15", viewer.Text);
+            var shown = UI.Rows(UI.Find<TaskPanel>(viewer, "_pan")).Values;
+            Assert.Equal(new[] { "Acme|3.0", "Globex|1.0" }, shown.Select(r => r.Category + "|" + r.HoursFromText(0)).ToArray());
         }
     }
 }

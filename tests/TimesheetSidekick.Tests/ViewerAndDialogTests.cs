@@ -59,7 +59,7 @@ namespace TimesheetSidekick.Tests
             Assert.Equal(new[] { 3 }, UI.SelectedRows(openedPanel()));
             UI.CloseAll<FormViewer>();
 
-            Assert.True(_app.ShowViewerWithCategorySelected_fullPath("/elsewhere/2026-11-22.txt", null));
+            Assert.True(_app.ShowViewerWithCategorySelected_fullPath(System.IO.Path.Combine(_folder, "2026-11-22.txt"), null));
             Assert.Empty(UI.SelectedRows(openedPanel()));
         }
 

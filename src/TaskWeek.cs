@@ -7,8 +7,8 @@ namespace TimesheetSidekick
 {
     /// <summary>
     /// The Sunday-to-Saturday week that holds a given day, stored as yyyy-MM-dd.txt named for its
-    /// Sunday in the given folder, or in the app's current data folder when none is given. The period helpers count from the day the week was
-    /// made from, and return dates at midnight.
+    /// Sunday in the given folder, or in the app's current data folder when none is given. The
+    /// period helpers count from the day the week was made from, and return dates at midnight.
     /// </summary>
     public class TaskWeek
     {

@@ -452,8 +452,10 @@ namespace TimesheetSidekick
             if ( result != expectedYYYYMM )
                 return false;
 
-            // expectedThisIsAQuarter is never compared with the returned flag.
             if ( expectedThisIsAYear != thisIsAYear )
+                return false;
+
+            if ( expectedThisIsAQuarter != thisIsAQuarter )
                 return false;
 
             return true;
@@ -467,16 +469,16 @@ namespace TimesheetSidekick
         }
 
         /// <summary>
-        /// The expected values for inputs without a year are fixed strings, while the parser uses
-        /// the current year, so those cases only match in one calendar year.
+        /// Inputs without a year are expected in the current year, as the parser takes it.
         /// </summary>
         public static void Test_YQM()
         {
-            Assert_normalize_YQM( "8"   , "2018-08", false, false );
-            Assert_normalize_YQM( "08"  , "2018-08", false, false );
-            Assert_normalize_YQM( "Aug" , "2018-08", false, false );
-            Assert_normalize_YQM( "AugustoPinochet" , "2018-08", false, false );
-            Assert_normalize_YQM( "Au"  , "2018-08", false, false );
+            string year = DateTime.Now.Year.ToString();
+            Assert_normalize_YQM( "8"   , year + "-08", false, false );
+            Assert_normalize_YQM( "08"  , year + "-08", false, false );
+            Assert_normalize_YQM( "Aug" , year + "-08", false, false );
+            Assert_normalize_YQM( "AugustoPinochet" , year + "-08", false, false );
+            Assert_normalize_YQM( "Au"  , year + "-08", false, false );
             Assert_normalize_YQM( "Ang" , null, false, false );
 
             Assert_normalize_YQM( "2017-08" , "2017-08", false, false );
@@ -490,7 +492,7 @@ namespace TimesheetSidekick
             Assert_normalize_YQM( "Aug 2017",   "2017-08", false, false );
 
             Assert_normalize_YQM( "Q3 2012",    "2012-07", false, true );
-            Assert_normalize_YQM( "Q4",         "2018-10", false, true );
+            Assert_normalize_YQM( "Q4",         year + "-10", false, true );
         }
     }
 }

@@ -1362,7 +1362,14 @@ namespace TimesheetSidekick
         #region timer...
         private void Timer_Tick(object sender, EventArgs e)
         {
-            TimeSpan span = DateTime.Now - _startTime;
+            DateTime now = DateTime.Now;
+            // Past midnight (say, waking from sleep the next morning), only the time up to the
+            // end of today's column is credited; the rollover check below then closes the form.
+            if (now.DayOfWeek != _todayDayOfWeek)
+            {
+                now = _activeTaskWeek.FirstDayOfWeek.AddDays((int)_todayDayOfWeek + 1);
+            }
+            TimeSpan span = now - _startTime;
 
             int seconds = (int)span.TotalSeconds;        //eg. n seconds
             // 360 seconds is one six-minute interval, so intervalsNow counts whole intervals since

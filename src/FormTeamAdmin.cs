@@ -485,6 +485,7 @@ namespace TimesheetSidekick
             this.btnRefresh.TabIndex = 18;
             this.btnRefresh.Text = "&Refresh";
             this.btnRefresh.UseVisualStyleBackColor = true;
+            this.btnRefresh.Click += new EventHandler(this.btnRefresh_Click);
             // 
             // groupboxTimePeriod
             // 
@@ -1005,7 +1006,7 @@ namespace TimesheetSidekick
                 DateTime periodStart = DateTime.MinValue;
                 DateTime periodEnd = DateTime.MaxValue;
 
-                string teamFolder = txtFolder.Text;
+                string teamFolder = _app.TeamFolder;
                 string memberFolder = Path.Combine(teamFolder, member);
 
                 gridMember.Rows.Clear();
@@ -1068,7 +1069,10 @@ namespace TimesheetSidekick
                     _app.ShowViewerWithCategorySelected_fullPath(fullPath, null);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void gridItemsInUse_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -1088,7 +1092,10 @@ namespace TimesheetSidekick
                     _app.ShowViewerWithCategorySelected_fullPath(fullPath, null);
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
     }
 }

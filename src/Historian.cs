@@ -133,7 +133,7 @@ namespace TimesheetSidekick
                 List<string> paths = new List<string>();
 
                 if (dtStart == DateTime.MinValue)
-                    dtStart = Historian.DateTimeForStartDayOfSheetFor(DateTime.Now);
+                    dtStart = Historian.DateTimeForStartDayOfSheetFor(DateTime.Today);
                 // The comparison is strict, so a week starting exactly at dtEnd is left out. A
                 // Sunday start with an end 14 days later gives two paths.
                 while (dtStart < dtEnd)

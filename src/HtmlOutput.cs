@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Net;
 using System.Windows.Forms;
 
 namespace TimesheetSidekick
@@ -50,12 +51,12 @@ namespace TimesheetSidekick
 		/// </summary>
 		void write()
 		{
+			StreamWriter w = null;
 			try
 			{
 				string htmlFilePath = _taskWeek.MakeHtmlFilePath();
-				// If an exception is thrown after this point, the writer is not closed on the
-				// catch path.
-				var w = new StreamWriter(htmlFilePath);
+				// The catch closes the writer if anything after this point throws.
+				w = new StreamWriter(htmlFilePath);
 
 				writeHtmlStart(w);
 
@@ -138,9 +139,10 @@ namespace TimesheetSidekick
 					string hexBgColor = string.Format("#{0:X2}{1:X2}{2:X2}", c.R, c.G, c.B);
 
 					cells = new List<Tuple<CellType, string>>();
-					addCell(cells, CellType.Text, task.Desc1);
-					addCell(cells, CellType.Text, task.Desc2);
-					addCell(cells, CellType.Text, task.Desc3);
+					// The user's text is encoded, so markup in it shows as typed.
+					addCell(cells, CellType.Text, WebUtility.HtmlEncode(task.Desc1));
+					addCell(cells, CellType.Text, WebUtility.HtmlEncode(task.Desc2));
+					addCell(cells, CellType.Text, WebUtility.HtmlEncode(task.Desc3));
 					addCell(cells, CellType.GreyNumber, Utils.TimeString(task.TotalHours));
 					addCell(cells, CellType.Number, Utils.TimeString(task.DayHours[0]));
 					addCell(cells, CellType.Number, Utils.TimeString(task.DayHours[1]));
@@ -159,6 +161,10 @@ namespace TimesheetSidekick
 			}
 			catch (Exception ex)
 			{
+				if (w != null)
+				{
+					w.Close();
+				}
 				handle(ex);
 			}
 		}

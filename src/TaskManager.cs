@@ -13,9 +13,9 @@ namespace TimesheetSidekick
 			List<string> lines = slurpUpFileIntoLines(filePath);
 			foreach (var line in lines)
 			{
-				// The header and footer lines written by SaveTasks both contain "TOTALS", so they
-				// are skipped here. So is any task line whose text contains that word.
-				if (line.Contains("TOTALS") == false)
+				// The header and footer lines written by SaveTasks are skipped here: the header
+				// starts with three empty cells and TOTALS, the footer with TOTALS and three tabs.
+				if (line.StartsWith("\t\t\tTOTALS") == false && line.StartsWith("TOTALS\t\t\t") == false)
 				{
 					// Each Task is given the category carried from the line before it, so a line
 					// with no category of its own inherits the most recent one.
@@ -231,13 +231,15 @@ namespace TimesheetSidekick
 
 		static void writeLinesToFile(string filepath, List<string> lines) // If problems, just blow up.
 		{
-			// The file is overwritten. An exception leaves the writer unclosed.
-			StreamWriter sw = new StreamWriter(filepath);
-			foreach (var line in lines)
+			// The file is overwritten.
+			using (StreamWriter sw = new StreamWriter(filepath))
 			{
-				sw.WriteLine(line);
+				foreach (var line in lines)
+				{
+					sw.WriteLine(line);
+				}
+				sw.Close();
 			}
-			sw.Close();
 		}
 	}
 }

@@ -103,12 +103,15 @@ namespace TimesheetSidekick
             _panelType = panelType;
             _todayIndex = todayIndex;
 
-            _hiddenTxt = new TextBox();
             // The hidden box sits off-screen but stays focusable, so it can receive keystrokes
-            // during navigation.
-            _hiddenTxt.Location = new Point(-30,-30);
-            AddControl(_hiddenTxt);
-            _hiddenTxt.TextChanged += _topTxt_TextChanged;
+            // during navigation. It is made once; later Init calls keep it.
+            if (_hiddenTxt == null)
+            {
+                _hiddenTxt = new TextBox();
+                _hiddenTxt.Location = new Point(-30,-30);
+                AddControl(_hiddenTxt);
+                _hiddenTxt.TextChanged += _topTxt_TextChanged;
+            }
 
             // Header controls are created once; TextBoxHeight stays zero until createTopControls
             // measures a text box, so later Init calls only refresh label text.
@@ -622,6 +625,11 @@ namespace TimesheetSidekick
                 }
             }
             _taskControls = newDict;
+            // As in deleteRows, deleting the only row leaves one empty row in its place.
+            if (_taskControls.Count == 0)
+            {
+                InsertBelow(0);
+            }
 
             layoutColumns();
             Colorize();
@@ -1435,9 +1443,10 @@ namespace TimesheetSidekick
 
                         if (e.KeyCode == Keys.Tab)
                         {
-                            // Tab reaching the form is handled as a left arrow; Shift is passed
-                            // through.
-                            return handleArrowKey(Keys.Left, e.Shift); 
+                            // Tab reaching the form moves as ProcessTabKey does: forward, or back
+                            // with Shift.
+                            handleTabKey(!e.Shift);
+                            return true;
                         }
                         if (e.KeyCode == Keys.Next)
                         {
@@ -1462,7 +1471,9 @@ namespace TimesheetSidekick
                                     rowTo = tup.Item1;
                                     break;
                                 }
-                                if (tup.Item2 == fromCat)
+                                // Only the run holding fromRow or a later one counts; the same
+                                // name can come again higher up.
+                                if (tup.Item2 == fromCat && tup.Item1 >= fromRow)
                                 {
                                     if (fromRow == tup.Item1)
                                     {
@@ -1513,7 +1524,8 @@ namespace TimesheetSidekick
                                     rowTo = tup.Item1;
                                     break;
                                 }
-                                if (tup.Item2 == fromCat)
+                                // Only the run holding fromRow or an earlier one counts.
+                                if (tup.Item2 == fromCat && tup.Item1 <= fromRow)
                                 {
                                     if (tup.Item1 == fromRow)
                                     {
@@ -1927,9 +1939,8 @@ namespace TimesheetSidekick
         {
             spit(DebugTopic.Cell, "(!) Panel ProcessCmdKey");
             spit(DebugTopic.Cell, "    Focussed? " + Focused);
-            // ActiveControl can be null when nothing inside the panel has focus, which throws
-            // here.
-            spit(DebugTopic.Cell, "    ActiveCtl " + ActiveControl.Name);
+            // ActiveControl is null when nothing inside the panel has focus.
+            spit(DebugTopic.Cell, "    ActiveCtl " + (ActiveControl == null ? "" : ActiveControl.Name));
             return base.ProcessCmdKey(ref msg, keyData);
         }
         /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using TimesheetSidekick.Properties;
 using Xunit;
@@ -82,6 +83,28 @@ namespace TimesheetSidekick.Tests
         }
 
         [Fact]
+        public void ATickAfterSleepingPastMidnight_CreditsOnlyUpToMidnight_AndCloses()
+        {
+            start("Acme|Build||- - - - - - -");
+            _pan.SelectRadio(1);
+            // started at 23:00 two days ago, and the first tick since then comes now
+            DateTime started = DateTime.Today.AddDays(-2).AddHours(23);
+            var week = new TaskWeek(started, _app);
+            BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(FormMain).GetField("_startTime", flags).SetValue(_main, started);
+            typeof(FormMain).GetField("_todayDayOfWeek", flags).SetValue(_main, started.DayOfWeek);
+            typeof(FormMain).GetField("_activeTaskWeek", flags).SetValue(_main, week);
+
+            UI.Call(_main, "Timer_Tick", null, EventArgs.Empty);
+
+            // the panel's column is still the one it was started with
+            string[] line = File.ReadAllLines(week.MakeDataFilePath())[1].Split('\t');
+            Assert.Equal("1", line[4 + _today]);
+            Assert.True(_main.IsDisposed);
+            _main = null;
+        }
+
+        [Fact]
         public void TheBreakRow_TakesTheIntervalWithoutTouchingTheTaskTotals()
         {
             start("Acme|Build||- - - - - - -");
@@ -137,6 +160,18 @@ namespace TimesheetSidekick.Tests
             _pan.HandleDeleteRowsWithNoTimes();
             Assert.Equal(new[] { "Support" }, _pan.ReadTasksFromUi().Select(t => t.Desc2));
             Assert.Equal(1, UI.Rows(_pan)[1]._row);
+
+            // deleting the only row leaves an empty one, which Page Down from the break row reaches
+            _pan.SelectRadio(0);
+            _pan.HandleDeleteRow(1);
+            Assert.Equal(new[] { "" }, _pan.ReadTasksFromUi().Select(t => t.Desc2));
+            UI.Call(_pan, "acceptNewCurrentCellIfNotNull", UI.Field<TaskRowControls>(_pan, "_breakControls")._hoursToday);
+            Assert.True(_pan.HandleFormKeyDown(new KeyEventArgs(Keys.Next)));
+
+            // a command key while the focus is outside the panel goes on to the base
+            UI.Find<TextBox>(_main, "txtStartTime").Focus();
+            Message msg = new Message();
+            Assert.Equal(false, UI.Call(_pan, "ProcessCmdKey", msg, Keys.F9));
         }
 
         [Fact]
